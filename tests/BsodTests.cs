@@ -67,8 +67,8 @@ public class BsodTests
         Funkcje.zablokuj_ekran();
         Assert.Equal(60, Bsod().GetValue("Display"));
         Assert.Equal(30, Bsod().GetValue("ReferenceDisplay"));
-        Assert.Equal(UInt32.MaxValue.ToString(), Zasilanie("Display").ToString());
-        Assert.Equal(UInt32.MaxValue.ToString(), Zasilanie("ReferenceDisplay").ToString());
+        Assert.Equal(unchecked((int)UInt32.MaxValue), Zasilanie("Display"));
+        Assert.Equal(unchecked((int)UInt32.MaxValue), Zasilanie("ReferenceDisplay"));
     }
 
     [Fact]
@@ -103,7 +103,7 @@ public class BsodTests
 
         // A key that is neither a character, an arrow nor Enter leaves the screen up.
         Wywołaj(form, "GłównyBSOD_KeyDown", new KeyEventArgs(Keys.F1));
-        Assert.Equal(UInt32.MaxValue.ToString(), Zasilanie("Display").ToString());
+        Assert.Equal(unchecked((int)UInt32.MaxValue), Zasilanie("Display"));
 
         Wywołaj(form, "GłównyBSOD_KeyDown", new KeyEventArgs(Keys.Left));
         Assert.Equal(60, Zasilanie("Display"));

@@ -30,8 +30,8 @@ namespace BSOD_new
             ustawienia_pracy_Caltavel.SetValue("ReferenceDisplay", wartosc_referencedisplay);
 
             ustawienia_pracy_Caltavel.Close();
-            ustawienia_pracy.SetValue("Display", UInt32.MaxValue);
-            ustawienia_pracy.SetValue("ReferenceDisplay", UInt32.MaxValue);
+            ustawienia_pracy.SetValue("Display", unchecked((int)UInt32.MaxValue));
+            ustawienia_pracy.SetValue("ReferenceDisplay", unchecked((int)UInt32.MaxValue));
             ustawienia_pracy.Close();
         }
         /// <summary>
