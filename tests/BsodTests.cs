@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,6 +95,34 @@ public class BsodTests
         form.sklej(GłównyBSOD.RozmiarScreenów.Duży, -1);
         Assert.Same(mały, form.obrazekBSOD.Image);
         form.Dispose();
+    }
+
+    // Screen.PrimaryScreen is read once an application domain, so a new domain on its own
+    // 480x640 display sees a portrait VGA screen.
+    [Fact]
+    public void Portrait_VGA_screen_takes_the_large_set()
+    {
+        Process xvfb = Process.Start("Xvfb", ":98 -screen 0 480x640x24");
+        string display = Environment.GetEnvironmentVariable("DISPLAY");
+        for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X98"); i++)
+            Thread.Sleep(100);
+        Environment.SetEnvironmentVariable("DISPLAY", ":98");
+        try
+        {
+            AppDomain portret = AppDomain.CreateDomain("portret", null, AppDomain.CurrentDomain.SetupInformation);
+            portret.DoCallBack(Obraz);
+            Assert.Equal(new Size(640, 480), portret.GetData("obraz"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("DISPLAY", display);
+            xvfb.Kill();
+        }
+    }
+
+    static void Obraz()
+    {
+        AppDomain.CurrentDomain.SetData("obraz", new GłównyBSOD().obrazekBSOD.Image?.Size);
     }
 
     [Fact]

@@ -52,6 +52,8 @@ namespace BSOD_new {
             // Branches are tried in order with inclusive bounds, so ties go to the earliest match.
             // A 320x240 landscape screen, or anything up to that size, lands here and gets the
             // small set. Screens of 640x480 or 800x480 fail this test and take the next branch.
+            // Any other screen wider than 320, such as a 480x640 portrait one, gets the large set in
+            // the third branch.
             if (wysokosc <= 240 & szerokosc <= 320 & wysokosc<=szerokosc)
             {
                 sklej(RozmiarScreenów.Mały, los.Next(8));
@@ -60,7 +62,7 @@ namespace BSOD_new {
             {
                 sklej(RozmiarScreenów.Duży, los.Next(8));
             }
-            else if (wysokosc <= 240 & szerokosc >= 320)
+            else if (szerokosc > 320)
             {
                 sklej(RozmiarScreenów.Duży, los.Next(8));
             }
