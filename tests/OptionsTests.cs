@@ -60,6 +60,10 @@ public class OptionsTests
         Assert.Equal("Options", okno.Text);
         Assert.Equal("OK (Run)", Pole<MenuItem>(okno, "menuItem1").Text);
         Assert.Equal("Fixed time", Pole<ComboBox>(okno, "trybCombo").Items[1]);
+
+        // A device without HKLM\nls gets English.
+        Registry.LocalMachine.DeleteSubKeyTree("nls");
+        Assert.Equal("Options", new Opcje().Text);
     }
 
     [Fact]

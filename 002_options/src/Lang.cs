@@ -56,7 +56,8 @@ namespace options
 	    {
 	        Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"nls");
 	        int j;
-				j = System.Convert.ToInt16(r.GetValue("DefaultLCID"));
+				j = System.Convert.ToInt16(r?.GetValue("DefaultLCID"));
+	        r?.Close();
 	        if (j == 1045) return 415;
 	        else return 409;
 	    }
