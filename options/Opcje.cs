@@ -9,7 +9,7 @@ using System.Resources;
 namespace options
 {
 	/// <summary>
-	/// Summary description for Form1.
+	/// Okno ustawień: tryb działania, czas i uruchamianie przy starcie.
 	/// </summary>
 	public class Opcje : System.Windows.Forms.Form
 	{
@@ -30,7 +30,7 @@ namespace options
 		{
 			components = null;
 			InitializeComponent();
-			Lang language = new Lang();
+			new Lang();
             run_at_start.Text=Lang.Startup;
             mode.Text=Lang.Mode;
             tekst_sekud.Text=Lang.Seconds;
@@ -105,7 +105,7 @@ namespace options
                     }
                     catch (Exception){ }
 				ProcessStartInfo startInfo = new ProcessStartInfo("Windows\\bsod.exe", " ");
-                Process proc = System.Diagnostics.Process.Start(startInfo);
+                Process.Start(startInfo);
 			}
 			else if(trybCombo.SelectedItem==Lang.Time)
 			{
@@ -117,7 +117,7 @@ namespace options
                     }
                     catch (Exception){ }
 				ProcessStartInfo startInfo = new ProcessStartInfo("Windows\\bsod.exe", " ");
-				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(startInfo);
+				Process.Start(startInfo);
 			}
 			Application.Exit();
 		}
